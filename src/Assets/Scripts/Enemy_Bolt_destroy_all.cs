@@ -1,0 +1,36 @@
+using UnityEngine;
+
+
+public class Enemy_Bolt_destroy_all : MonoBehaviour {
+	public GameObject game_splash;
+			
+	public void Start () {
+	}
+			
+	public void Update () {
+	}
+			
+	public void OnCollisionEnter(Collision collisions_are) {
+		if(collisions_are.gameObject.name == "Done_Enemy_Ship(Clone)" || 
+		   collisions_are.gameObject.name == "airplane_a(Clone)" ||
+		   collisions_are.gameObject.name == "stone(Clone)" ||
+		   collisions_are.gameObject.name == "stone 1(Clone)" ||
+		   collisions_are.gameObject.name == "stone 2(Clone)" ||
+		   collisions_are.gameObject.name == "stone 3(Clone)" ||
+		   collisions_are.gameObject.name == "stone 4(Clone)" ||
+		   collisions_are.gameObject.name == "stone 5(Clone)" ||
+		   collisions_are.gameObject.name == "coin_a(Clone)" ||
+		   collisions_are.gameObject.name == "coin_b(Clone)" ||
+		   collisions_are.gameObject.name == "coin_c(Clone)" ) {
+			ContactPoint contact = collisions_are.contacts[0];
+			Vector3 pos = contact.point;
+			Destroy(collisions_are.gameObject);
+			Instantiate(game_splash,
+				pos,
+				transform.rotation);	
+		}
+		if(collisions_are.gameObject.name == "Main_Fighter") {
+				Application.LoadLevel("gameover1");
+		}
+	}
+}

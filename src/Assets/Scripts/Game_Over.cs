@@ -1,0 +1,25 @@
+using UnityEngine;
+
+
+public class Game_Over : MonoBehaviour {
+	public GUISkin guiSkin;
+	public string[] guiStyles;
+			
+	public void Start () {
+	}
+			
+	public void Update () {
+	}
+			
+	public void OnGUI() {
+		GUI.skin = guiSkin;
+		if(GUI.Button(new Rect((float)Screen.width*0.28f, (float)Screen.height*0.65f, (float)Screen.width*0.2f, (float)Screen.height*0.12f), string.Empty, guiStyles[0])) {
+			Application.LoadLevel("levels");
+		}
+		if(GUI.Button(new Rect((float)Screen.width*0.51f, (float)Screen.height*0.65f, (float)Screen.width*0.2f, (float)Screen.height*0.12f), string.Empty, guiStyles[1])) {
+			Application.LoadLevel("main_menu");
+		}
+		if(GUI.Button(new Rect((float)Screen.width*0.28f, (float)Screen.height*0.4f, (float)Screen.width*0.44f, (float)Screen.height*0.2f), string.Empty, guiStyles[2])) {
+		}
+	}
+}

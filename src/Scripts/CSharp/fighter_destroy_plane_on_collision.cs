@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class fighter_destroy_plane_on_collision : MonoBehaviour
+{
+    public GameObject game_splash;
+
+    public fighter_destroy_plane_on_collision()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void OnCollisionEnter(Collision collisions_are)
+    {
+        if (collisions_are.gameObject.name == "airplane_a(Clone)" || collisions_are.gameObject.name == "Done_Enemy_Ship(Clone)" || collisions_are.gameObject.name == "stone(Clone)" || collisions_are.gameObject.name == "stone 1(Clone)" || collisions_are.gameObject.name == "stone 2(Clone)" || collisions_are.gameObject.name == "stone 3(Clone)" || collisions_are.gameObject.name == "stone 4(Clone)" || collisions_are.gameObject.name == "stone 5(Clone)")
+        {
+            ContactPoint contacts_point;
+            Vector3 vector3_point;
+            contacts_point = collisions_are.contacts[0];
+            vector3_point = contacts_point.point;
+            UnityEngine.Object.Destroy(collisions_are.gameObject);
+            UnityEngine.Object.Instantiate(this.game_splash, vector3_point, base.transform.rotation);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
