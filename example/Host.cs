@@ -10,7 +10,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 
 public static class Host {
-	public const float frameLength = 0.02f;
+	const float frameLength = 0.02f;
 
 	static Dictionary<string, Type> screens = new Dictionary<string, Type> {
 		{ "main_menu", typeof(Main_Menu) }, { "levels", typeof(levels) }, { "top_score", typeof(Top_Score) }, { "help", typeof(Help) },
@@ -54,7 +54,7 @@ public static class Host {
 		GameObject o = new GameObject(name);
 		foreach (Type script in scripts) {
 			Component component = o.AddComponent(script);
-			foreach (FieldInfo field in script.GetFields()) {
+			foreach (FieldInfo field in script.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
 				if (field.FieldType == typeof(GameObject)) {
 					field.SetValue(component, assets.ContainsKey(field.Name) ? assets[field.Name] : Asset(field.Name));
 				}
@@ -123,7 +123,8 @@ public static class Host {
 	}
 
 	public static void Wait (float seconds) {
-		for (int i = 0; i < Math.Round(seconds / frameLength); i++) Frame();
+		int frames = (int)Math.Round(seconds / frameLength);
+		for (int i = 0; i < frames; i++) Frame();
 	}
 
 	public static void Spawn (string name, Vector3 position) {
