@@ -76,8 +76,9 @@ public static class Host {
 
 	// Ends the scene's objects, builds the named scene and runs its first frame.
 	public static void Load (string name) {
-		if (!Application.levels.Contains(name)) throw new ArgumentException("no scene " + name);
-		Application.loadedLevel = Array.IndexOf(Application.levels, name);
+		int index = Array.IndexOf(Application.levels, name);
+		if (index < 0) throw new ArgumentException("no scene " + name);
+		Application.loadedLevel = index;
 		Application.levelToLoad = -1;
 		GameObject.scene.Clear();
 		started.Clear();
