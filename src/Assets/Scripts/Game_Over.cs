@@ -13,13 +13,13 @@ public class Game_Over : MonoBehaviour {
 			
 	public void OnGUI() {
 		GUI.skin = guiSkin;
-		if(GUI.Button(new Rect((float)Screen.width*0.28f, (float)Screen.height*0.65f, (float)Screen.width*0.2f, (float)Screen.height*0.12f), string.Empty, guiStyles[0])) {
+		if(GUI.Button(new Rect(Screen.width*0.28f, Screen.height*0.65f, Screen.width*0.2f, Screen.height*0.12f), string.Empty, guiStyles[0])) {
 			Application.LoadLevel("levels");
 		}
-		if(GUI.Button(new Rect((float)Screen.width*0.51f, (float)Screen.height*0.65f, (float)Screen.width*0.2f, (float)Screen.height*0.12f), string.Empty, guiStyles[1])) {
+		if(GUI.Button(new Rect(Screen.width*0.51f, Screen.height*0.65f, Screen.width*0.2f, Screen.height*0.12f), string.Empty, guiStyles[1])) {
 			Application.LoadLevel("main_menu");
 		}
-		if(GUI.Button(new Rect((float)Screen.width*0.28f, (float)Screen.height*0.4f, (float)Screen.width*0.44f, (float)Screen.height*0.2f), string.Empty, guiStyles[2])) {
+		if(GUI.Button(new Rect(Screen.width*0.28f, Screen.height*0.4f, Screen.width*0.44f, Screen.height*0.2f), string.Empty, guiStyles[2])) {
 		}
 	}
 }

@@ -182,8 +182,8 @@ public class GetScores : MonoBehaviour {
 		
 		//Time
  	    GUI.Label(new Rect( 10 , 165 , 400 , 50 ), "Bullets: "+reman);
-		GUI.Button(new Rect((float)Screen.width*0.43f, (float)Screen.height*0.05f, (float)Screen.width*0.06f, (float)Screen.height*0.1f), string.Empty, guiStyles[6]);
-		GUI.Label(new Rect((float)Screen.width*0.5f, (float)Screen.height*0.05f, (float)Screen.width*0.9f, (float)Screen.height*0.17f), string.Empty + timeStr);		
+		GUI.Button(new Rect(Screen.width*0.43f, Screen.height*0.05f, Screen.width*0.06f, Screen.height*0.1f), string.Empty, guiStyles[6]);
+		GUI.Label(new Rect(Screen.width*0.5f, Screen.height*0.05f, Screen.width*0.9f, Screen.height*0.17f), string.Empty + timeStr);		
 		
 		//Scores
 		GUI.Label(new Rect( 10 , 105 , 400 , 50 ), "Scores: "+score);

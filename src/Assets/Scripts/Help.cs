@@ -13,11 +13,11 @@ public class Help : MonoBehaviour {
 			
 	public void OnGUI() {
 		GUI.skin = guiSkin;
-		if(GUI.Button(new Rect((float)Screen.width*0.67f, (float)Screen.height*0.81f, (float)Screen.width*0.18f, (float)Screen.height*0.12f), string.Empty, guiStyles[0])) {
+		if(GUI.Button(new Rect(Screen.width*0.67f, Screen.height*0.81f, Screen.width*0.18f, Screen.height*0.12f), string.Empty, guiStyles[0])) {
 			Application.LoadLevel("main_menu");
 		}
-		GUI.Button(new Rect((float)Screen.width*0.01f, (float)Screen.height*0.01f, (float)Screen.width*0.97f, (float)Screen.height*0.99f), string.Empty, guiStyles[1]);
-		if(GUI.Button(new Rect((float)Screen.width*0.67f, (float)Screen.height*0.81f, (float)Screen.width*0.18f, (float)Screen.height*0.12f), string.Empty, guiStyles[0])) {
+		GUI.Button(new Rect(Screen.width*0.01f, Screen.height*0.01f, Screen.width*0.97f, Screen.height*0.99f), string.Empty, guiStyles[1]);
+		if(GUI.Button(new Rect(Screen.width*0.67f, Screen.height*0.81f, Screen.width*0.18f, Screen.height*0.12f), string.Empty, guiStyles[0])) {
 			Application.LoadLevel("main_menu");
 		}
 	}

@@ -13,11 +13,11 @@ public class Mission_Complete : MonoBehaviour {
 			
 	public void OnGUI() {
 		GUI.skin = guiSkin;
-		if(GUI.Button(new Rect((float)Screen.width*0.67f, (float)Screen.height*0.81f, (float)Screen.width*0.18f, (float)Screen.height*0.1f), string.Empty, guiStyles[0])) {
+		if(GUI.Button(new Rect(Screen.width*0.67f, Screen.height*0.81f, Screen.width*0.18f, Screen.height*0.1f), string.Empty, guiStyles[0])) {
 			Application.LoadLevel("levels");
 		}
-		GUI.Button(new Rect((float)Screen.width*0.3f, (float)Screen.height*0.3f, (float)Screen.width*0.4f, (float)Screen.height*0.3f), string.Empty, guiStyles[1]);
-		if(GUI.Button(new Rect((float)Screen.width*0.67f, (float)Screen.height*0.81f, (float)Screen.width*0.18f, (float)Screen.height*0.1f), string.Empty, guiStyles[0])) {
+		GUI.Button(new Rect(Screen.width*0.3f, Screen.height*0.3f, Screen.width*0.4f, Screen.height*0.3f), string.Empty, guiStyles[1]);
+		if(GUI.Button(new Rect(Screen.width*0.67f, Screen.height*0.81f, Screen.width*0.18f, Screen.height*0.1f), string.Empty, guiStyles[0])) {
 			Application.LoadLevel("levels");
 		}
 	}

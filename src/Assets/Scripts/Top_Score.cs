@@ -13,10 +13,10 @@ public class Top_Score : MonoBehaviour {
 			
 	public void OnGUI() {
 		GUI.skin = guiSkin;
-		if(GUI.Button(new Rect((float)Screen.width*0.38f, (float)Screen.height*0.75f, (float)Screen.width*0.18f, (float)Screen.height*0.12f), string.Empty, guiStyles[0])) {
+		if(GUI.Button(new Rect(Screen.width*0.38f, Screen.height*0.75f, Screen.width*0.18f, Screen.height*0.12f), string.Empty, guiStyles[0])) {
 			Application.LoadLevel("main_menu");
 		}
-		GUI.Button(new Rect((float)Screen.width*0.27f, (float)Screen.height*0.3f, (float)Screen.width*0.4f, (float)Screen.height*0.23f), string.Empty, guiStyles[1]);
-		GUI.Label(new Rect((float)Screen.width*0.37f, (float)Screen.height*0.5f, (float)Screen.width*0.8f, (float)Screen.height*0.23f), string.Empty + PlayerPrefs.GetInt("High Score", 0));
+		GUI.Button(new Rect(Screen.width*0.27f, Screen.height*0.3f, Screen.width*0.4f, Screen.height*0.23f), string.Empty, guiStyles[1]);
+		GUI.Label(new Rect(Screen.width*0.37f, Screen.height*0.5f, Screen.width*0.8f, Screen.height*0.23f), string.Empty + PlayerPrefs.GetInt("High Score", 0));
 	}
 }
