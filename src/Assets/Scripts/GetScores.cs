@@ -71,7 +71,7 @@ public class GetScores : MonoBehaviour {
 		miliSeconds -= (seconds * 1000) ;
 		timeStr = minutes+":"+seconds.ToString("D2");
 		
-		if(minutes.ToString() == "0" && seconds.ToString() == "0") 
+		if(minutes == 0 && seconds == 0) 
 			{Application.LoadLevel("gameover1");}
 		
 		
@@ -87,7 +87,7 @@ public class GetScores : MonoBehaviour {
 		
 		if(save_level_2 == 0)
 		{
-			if(minutes.ToString() == "15" || minutes.ToString() =="16" || minutes.ToString() =="17" )
+			if(minutes == 15 || minutes == 16 || minutes == 17 )
 			{
 				PlayerPrefs.SetInt("Save Level 2", 1);
 				//save setting
@@ -99,7 +99,7 @@ public class GetScores : MonoBehaviour {
 		
 		if(save_level_3 == 0)
 		{
-			if(minutes.ToString() == "20" || minutes.ToString() =="21" || minutes.ToString() =="22" )
+			if(minutes == 20 || minutes == 21 || minutes == 22 )
 			{
 				PlayerPrefs.SetInt("Save Level 3", 1);
 				//save setting
@@ -108,7 +108,7 @@ public class GetScores : MonoBehaviour {
 			}
 		}
 		
-		if(minutes.ToString() == "30" || minutes.ToString() =="31" || minutes.ToString() =="32" )
+		if(minutes == 30 || minutes == 31 || minutes == 32 )
 			{
 				Application.LoadLevel("Mission Complete");
 			}
