@@ -26,8 +26,8 @@ public class colliders_coin_destroy_all : MonoBehaviour
             Vector3 vector3_point;
             contacts_point = collisions_are.contacts[0];
             vector3_point = contacts_point.point;
-            UnityEngine.Object.Destroy(collisions_are.gameObject);
-            UnityEngine.Object.Instantiate(this.game_splash, vector3_point, base.transform.rotation);
+            Destroy(collisions_are.gameObject);
+            Instantiate(game_splash, vector3_point, transform.rotation);
         }
     }
 

@@ -14,8 +14,8 @@ public class levels : MonoBehaviour
 
     public virtual void Start()
     {
-        UnityEngine.MonoBehaviour.print(PlayerPrefs.GetInt("Save Level 2", 0));
-        UnityEngine.MonoBehaviour.print(PlayerPrefs.GetInt("Save Level 3", 0));
+        print(PlayerPrefs.GetInt("Save Level 2", 0));
+        print(PlayerPrefs.GetInt("Save Level 3", 0));
     }
 
     public virtual void Update()
@@ -24,23 +24,23 @@ public class levels : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        GUI.skin = this.guiSkin;
-        GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, this.guiStyles[4]);
-        if (PlayerPrefs.GetInt("Save Level 2", 0) == 0 && GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.36f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, this.guiStyles[5]))
+        GUI.skin = guiSkin;
+        GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, guiStyles[4]);
+        if (PlayerPrefs.GetInt("Save Level 2", 0) == 0 && GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.36f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, guiStyles[5]))
         {
         }
 
-        if (PlayerPrefs.GetInt("Save Level 2", 0) == 1 && GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.36f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, this.guiStyles[1]))
+        if (PlayerPrefs.GetInt("Save Level 2", 0) == 1 && GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.36f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, guiStyles[1]))
             Application.LoadLevel("level2");
-        if (PlayerPrefs.GetInt("Save Level 3", 0) == 0 && GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.52f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, this.guiStyles[6]))
+        if (PlayerPrefs.GetInt("Save Level 3", 0) == 0 && GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.52f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, guiStyles[6]))
         {
         }
 
-        if (PlayerPrefs.GetInt("Save Level 3", 0) == 1 && GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.52f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, this.guiStyles[2]))
+        if (PlayerPrefs.GetInt("Save Level 3", 0) == 1 && GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.52f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, guiStyles[2]))
             Application.LoadLevel("level3");
-        if (GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.2f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, this.guiStyles[0]))
+        if (GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.2f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, guiStyles[0]))
             Application.LoadLevel("level1");
-        if (GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.68f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, this.guiStyles[3]))
+        if (GUI.Button(new Rect(Screen.width * 0.69f, Screen.height * 0.68f, Screen.width * 0.24f, Screen.height * 0.125f), string.Empty, guiStyles[3]))
             Application.LoadLevel("main_menu");
     }
 

@@ -14,7 +14,7 @@ public class rotation_of_coins : MonoBehaviour
 
     public virtual void Update()
     {
-        base.transform.Rotate(0f, 0f, 5f);
+        transform.Rotate(0f, 0f, 5f);
     }
 
     public virtual void Main()
