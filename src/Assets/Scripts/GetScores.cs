@@ -121,7 +121,6 @@ public class GetScores : MonoBehaviour {
 			ContactPoint contact = collisions_are.contacts[0];
 			Vector3 pos = contact.point;
 			Destroy(collisions_are.gameObject);
-			Destroy(collisions_are.gameObject);
 			Instantiate(scoreSplash1000,
 				pos,
 				transform.rotation);
@@ -133,7 +132,6 @@ public class GetScores : MonoBehaviour {
 			ContactPoint contact = collisions_are.contacts[0];
 			Vector3 pos = contact.point;
 			Destroy(collisions_are.gameObject);
-			Destroy(collisions_are.gameObject);
 			Instantiate(scoreSplash500,
 				pos,
 				transform.rotation);	
@@ -144,7 +142,6 @@ public class GetScores : MonoBehaviour {
 			Destroy(collisions_are.gameObject);
 			ContactPoint contact = collisions_are.contacts[0];
 			Vector3 pos = contact.point;
-			Destroy(collisions_are.gameObject);
 			Instantiate(scoreSplash100,
 				pos,
 				transform.rotation);	
@@ -154,7 +151,6 @@ public class GetScores : MonoBehaviour {
 			Destroy(collisions_are.gameObject);
 			ContactPoint contact = collisions_are.contacts[0];
 			Vector3 pos = contact.point;
-			Destroy(collisions_are.gameObject);
 			Instantiate(healthSplash,
 				pos,
 				transform.rotation);	
