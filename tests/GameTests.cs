@@ -1,4 +1,4 @@
-// The jobs' tests: each loads a scene as the example builds it and plays it as a player would, through the UnityEngine stand-in.
+// The game's tests: each loads a scene as the example builds it and plays it as a player would, through the UnityEngine stand-in.
 using System;
 using System.IO;
 using System.Linq;
@@ -7,8 +7,8 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests {
-	public JobTests () {
+public class GameTests {
+	public GameTests () {
 		PlayerPrefs.DeleteAll();
 		Time.timeScale = 1;
 		Application.quitRequested = false;
